@@ -1977,7 +1977,7 @@ namespace BelsaTra.Program
         private void LoadOCRCombo(ComboBox comboBox)
         {
             comboBox.Items.Clear();
-            foreach (string code in Imaging.Ocr.Languages)
+            foreach (string code in SolidFramework.Imaging.Ocr.Languages)
             {
                 OcrComboItem entry = new OcrComboItem();
                 entry.Code = code;

@@ -13,7 +13,6 @@ using SolidFramework.Imaging.Plumbing;
 using SolidFramework.Converters.Plumbing;
 using SolidFramework.Services.Plumbing;
 using SolidFramework.Plumbing;
-using SolidFramework.Plumbing.Logging;
 using BelsaTra.App;
 
 namespace BelsaTra.Program
@@ -283,14 +282,14 @@ namespace BelsaTra.Program
             {
                 lock (thisLock)
                 {
-                    Logger.Instance.WriteLine("Processing JobCompletedEvent\t" + e.JobEnvelope.Name + "\t" + e.JobEnvelope.Status.ToString() + "\t" + e.JobEnvelope.SourcePath);
+                    Logging.Instance.WriteLine("Processing JobCompletedEvent\t" + e.JobEnvelope.Name + "\t" + e.JobEnvelope.Status.ToString() + "\t" + e.JobEnvelope.SourcePath);
 
                     // Cancelled jobs, and jobs with no status, are only logged. Their source file
                     // is left where it is, and once removed from processingList below it will be
                     // picked up again by a later scan.
                     if (e.JobEnvelope.Status == JobStatus.None || e.JobEnvelope.Status == JobStatus.Cancelled)
                     {
-                        Logger.Instance.WriteLine("Processed Cancelled\t" + e.JobEnvelope.Name + "\t" + e.JobEnvelope.SourcePath);
+                        Logging.Instance.WriteLine("Processed Cancelled\t" + e.JobEnvelope.Name + "\t" + e.JobEnvelope.SourcePath);
                     }
                     else if (e.JobEnvelope.Status == JobStatus.Completed)
                     {
@@ -373,7 +372,7 @@ namespace BelsaTra.Program
                 Utilities.FileDelete(sourcePathDone);
             }
 
-            Logger.Instance.WriteLine("Processed Error\t" + jobEnvelope.Name + "\t" + jobEnvelope.Status.ToString() + "\t" + jobEnvelope.Message + "\t" + jobEnvelope.SourcePath);
+            Logging.Instance.WriteLine("Processed Error\t" + jobEnvelope.Name + "\t" + jobEnvelope.Status.ToString() + "\t" + jobEnvelope.Message + "\t" + jobEnvelope.SourcePath);
         }
 
         private void ProcessToOutput(JobEnvelope jobEnvelope)
@@ -547,7 +546,7 @@ namespace BelsaTra.Program
                 Utilities.FileDelete(destinaionPathSource);
             }
 
-            Logger.Instance.WriteLine("Processed " + status + "\t" + jobEnvelope.Name + "\t" + jobEnvelope.Status.ToString() + valid + "\t" + jobEnvelope.SourcePath);
+            Logging.Instance.WriteLine("Processed " + status + "\t" + jobEnvelope.Name + "\t" + jobEnvelope.Status.ToString() + valid + "\t" + jobEnvelope.SourcePath);
         }
 
         /// <summary>
@@ -825,24 +824,24 @@ namespace BelsaTra.Program
             // The ID is read here but not used afterwards.
             int id = je.ID; 
 
-            Logger.Instance.WriteLine("Submit Job\t" + je.Name + "\t" + path);
+            Logging.Instance.WriteLine("Submit Job\t" + je.Name + "\t" + path);
         }
 
         public void Run()
         {
             Running = true;
 
-            Logger.Instance.WriteLine("Run Process\t" + processModel.Path.ToString());
+            Logging.Instance.WriteLine("Run Process\t" + processModel.Path.ToString());
 
-            Logger.Instance.WriteLine("Option ProcessType\t" + processModel.ProcessType.ToString());
-            Logger.Instance.WriteLine("Option PDFACompliance\t" + processModel.PDFACompliance.ToString());
-            Logger.Instance.WriteLine("Option OptimizeSize\t" + processModel.OptimizeSize.ToString());
-            Logger.Instance.WriteLine("Option PDFASearchable\t" + processModel.PDFASearchable.ToString());
-            Logger.Instance.WriteLine("Option VerifyOnly\t" + processModel.VerifyOnly.ToString());
-            Logger.Instance.WriteLine("Option OCRLanguage\t" + processModel.OCRLanguage);
-            Logger.Instance.WriteLine("Option SourceFolder\t" + processModel.SourceFolder);
-            Logger.Instance.WriteLine("Option OutputFolder\t" + processModel.OutputFolder);
-            Logger.Instance.WriteLine("Option ErrorFolder\t" + processModel.ErrorFolder);
+            Logging.Instance.WriteLine("Option ProcessType\t" + processModel.ProcessType.ToString());
+            Logging.Instance.WriteLine("Option PDFACompliance\t" + processModel.PDFACompliance.ToString());
+            Logging.Instance.WriteLine("Option OptimizeSize\t" + processModel.OptimizeSize.ToString());
+            Logging.Instance.WriteLine("Option PDFASearchable\t" + processModel.PDFASearchable.ToString());
+            Logging.Instance.WriteLine("Option VerifyOnly\t" + processModel.VerifyOnly.ToString());
+            Logging.Instance.WriteLine("Option OCRLanguage\t" + processModel.OCRLanguage);
+            Logging.Instance.WriteLine("Option SourceFolder\t" + processModel.SourceFolder);
+            Logging.Instance.WriteLine("Option OutputFolder\t" + processModel.OutputFolder);
+            Logging.Instance.WriteLine("Option ErrorFolder\t" + processModel.ErrorFolder);
          
             // JobTimeout is in minutes. For example, 5 gives a limit of five minutes per job.
             jobProcessor.WorkerTimeOut = new TimeSpan(0, processModel.JobTimeout, 0);
@@ -855,7 +854,7 @@ namespace BelsaTra.Program
             if (form != null)
                 form.labelFileWatcherStatus.Text = SharedResources.ProcessRunning;
 
-            Logger.Instance.WriteLine(SharedResources.RunningProcess + "\t" + processModel.Path.ToString());
+            Logging.Instance.WriteLine(SharedResources.RunningProcess + "\t" + processModel.Path.ToString());
         }
 
         private void queueTimer_Elapsed(object sender, ElapsedEventArgs e)
@@ -893,7 +892,7 @@ namespace BelsaTra.Program
 
         public void Stop()
         {
-            Logger.Instance.WriteLine(SharedResources.StoppingProcess + "\t" + processModel.Path.ToString());
+            Logging.Instance.WriteLine(SharedResources.StoppingProcess + "\t" + processModel.Path.ToString());
 
             Running = false;
             queueTimer.Enabled = false;
@@ -912,7 +911,7 @@ namespace BelsaTra.Program
             if (form != null)
                 form.labelFileWatcherStatus.Text = SharedResources.ProcessPaused;
 
-            Logger.Instance.WriteLine(SharedResources.StoppedProcess + "\t" + processModel.Path.ToString());
+            Logging.Instance.WriteLine(SharedResources.StoppedProcess + "\t" + processModel.Path.ToString());
         }
 
         public int Count

@@ -4,7 +4,6 @@ using System.Threading;
 using System.Resources;
 using BelsaTra.App;
 using System.IO;
-using SolidFramework.Library;
 using SolidFramework.Plumbing;
 using SolidFramework.Converters;
 using SolidFramework.Converters.Plumbing;
