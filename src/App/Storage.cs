@@ -28,7 +28,7 @@ namespace BelsaTra.App
             get { return Path.Combine(Application.Instance.UserPath, typeof(T).Name + ".xml"); }
         }
 
-        private static T Load()
+        internal static T Load()
         {
             var xs = new XmlSerializer(typeof(T));
             try

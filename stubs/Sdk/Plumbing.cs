@@ -77,13 +77,12 @@ namespace SolidFramework.Plumbing
             File.Delete(path);
         }
 
+        private static readonly string[] validationModeNames = { "PDF/A", "PDF/A-1a", "PDF/A-1b", "PDF/A-2a", "PDF/A-2b", "PDF/A-2u", "PDF/A-3a", "PDF/A-3b", "PDF/A-3u" };
+
         /// <summary>"PDF/A-2b" for Compliance2B2011 and so on; Full is "PDF/A".</summary>
         public static string ValidationModeToString(ValidationMode mode)
         {
-            if (mode == ValidationMode.Full)
-                return "PDF/A";
-            string name = mode.ToString();
-            return "PDF/A-" + name.Substring("Compliance".Length, 1) + name.Substring("Compliance".Length + 1, 1).ToLowerInvariant();
+            return validationModeNames[(int)mode];
         }
 
         public static string ProcessResourceTags(string text, string productName)
