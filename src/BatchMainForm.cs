@@ -275,6 +275,8 @@ namespace BelsaTra.Program
             if (result == DialogResult.OK)
             {
                 Enabled = true;
+                // Mono keeps a window that was created disabled disabled until it is made again.
+                RecreateHandle();
             }
             else
             {
@@ -472,6 +474,8 @@ namespace BelsaTra.Program
             // rule below applies.
             if (selectedTab != null)
             {
+                // Mono repaints the removed selected page and throws unless nothing is selected.
+                tabControl1.SelectedIndex = -1;
                 tabControl1.TabPages.Clear();
 
                 if (processModel == null)
@@ -484,6 +488,7 @@ namespace BelsaTra.Program
             // and Status.
             if (processModel != null && tabControl1.TabPages.Count <= 1)
             {
+                tabControl1.SelectedIndex = -1;
                 tabControl1.TabPages.Clear();
                 tabControl1.TabPages.Add(tabPageFolders);
                 tabControl1.TabPages.Add(tabPageOptions);

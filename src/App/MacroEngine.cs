@@ -29,6 +29,8 @@ namespace BelsaTra.App
         private readonly List<string> recorded = new List<string>();
         private readonly HashSet<object> hooked = new HashSet<object>();
         private readonly HashSet<Control> edited = new HashSet<Control>();
+        private int lastClick = -1;
+        private int lastClickTicks;
         private Form currentForm;
         private string[] replayLines;
         private int replayIndex;
@@ -80,11 +82,17 @@ namespace BelsaTra.App
             if (form != currentForm)
             {
                 recorded.Clear();
+                lastClick = -1;
+                StopReplay();
             }
             currentForm = form;
             if (!IsActive)
             {
                 return;
+            }
+            if (hooked.Add(form))
+            {
+                form.FormClosing += FormClosing;
             }
             Hook(form);
             if (AutoExec != null)
@@ -178,25 +186,49 @@ namespace BelsaTra.App
             // An unnamed control could not be found again on replay.
             if (IsActive && AutoExec == null && !Replaying && line.Split(' ')[1].Length > 0)
             {
+                if (line.StartsWith("Click "))
+                {
+                    lastClick = recorded.Count;
+                    lastClickTicks = Environment.TickCount;
+                }
                 recorded.Add(line);
             }
         }
 
+        /// <summary>
+        /// A click just before the window starts closing (File > Exit) only ends the recording, so
+        /// it is dropped (boxes validated on closing may have recorded after it); a replay must
+        /// leave the program running. Hooked by the first Attach, this runs before the form's own
+        /// FormClosing handler asks anything.
+        /// </summary>
+        private void FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (lastClick >= 0 && lastClick < recorded.Count && unchecked(Environment.TickCount - lastClickTicks) < 500)
+            {
+                recorded.RemoveAt(lastClick);
+            }
+            lastClick = -1;
+        }
+
         private void StartReplay(string path)
         {
+            StopReplay();
             replayLines = File.ReadAllLines(path);
             replayIndex = 0;
-            if (timer == null)
-            {
-                timer = new Timer { Interval = 300 };
-                timer.Tick += Tick;
-            }
+
+            // Made anew so that it ticks on the thread of the form being attached.
+            timer = new Timer { Interval = 300 };
+            timer.Tick += Tick;
             timer.Start();
         }
 
         private void StopReplay()
         {
-            timer.Stop();
+            if (timer != null)
+            {
+                timer.Dispose();
+                timer = null;
+            }
             replayLines = null;
         }
 
@@ -232,7 +264,7 @@ namespace BelsaTra.App
                     Application.Instance.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            if (replayLines != null)
+            if (timer != null)
             {
                 timer.Start();
             }

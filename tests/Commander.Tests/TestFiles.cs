@@ -59,6 +59,13 @@ namespace Commander.Tests
             return true;
         }
 
+        /// <summary>Pumps the message loop for a moment, so deferred handlers run.</summary>
+        public static void Pump()
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(500);
+            WaitFor(() => DateTime.Now > end);
+        }
+
         public static string Text(string pdfPath)
         {
             using (var document = UglyToad.PdfPig.PdfDocument.Open(pdfPath))

@@ -1,0 +1,86 @@
+using System.IO;
+using System.Windows.Forms;
+using BelsaTra.Program;
+using Xunit;
+
+namespace Commander.Tests
+{
+    public class MainWindowTests
+    {
+        private static void AssertRefusal(BatchMainForm form, string label, string expected)
+        {
+            Label error = FormDriver.Find<Label>(form, label);
+            Assert.True(error.Visible);
+            Assert.Equal(expected, error.Text);
+        }
+
+        [Fact]
+        public void EachFolderRefusalShowsItsMessageAndValidFoldersEnablePlay()
+        {
+            ProcessModel folders = TestFiles.Model(ProcessType.ExtractText);
+            BatchMainForm form = FormDriver.Open();
+            try
+            {
+                FormDriver.Find<Button>(form, "buttonExtractText").PerformClick();
+                TestFiles.Pump();
+                string source = FormDriver.Find<GroupBox>(form, "SourceFolder").Text;
+                string output = FormDriver.Find<GroupBox>(form, "OutputFolder").Text;
+                string error = FormDriver.Find<GroupBox>(form, "ErrorFolder").Text;
+                Assert.Same(FormDriver.Find<TabPage>(form, "tabPageFolders"), FormDriver.Find<TabControl>(form, "tabControl1").SelectedTab);
+                AssertRefusal(form, "SourceFolderError", string.Format(SharedResources.FolderMustBeSet, source));
+
+                FormDriver.Type(form, "SourceFolderText", "/sys/kernel");
+                AssertRefusal(form, "SourceFolderError", string.Format(SharedResources.FolderMustNotBeReadonly, source, "/sys/kernel"));
+
+                FormDriver.Type(form, "SourceFolderText", folders.SourceFolder);
+                FormDriver.Type(form, "OutputFolderText", folders.SourceFolder);
+                AssertRefusal(form, "OutputFolderError", string.Format(SharedResources.FolderMustNotBeSame, output, source));
+
+                FormDriver.Type(form, "OutputFolderText", folders.OutputFolder);
+                FormDriver.Type(form, "ErrorFolderText", Directory.CreateDirectory(Path.Combine(folders.OutputFolder, "errors")).FullName);
+                AssertRefusal(form, "ErrorFolderError", string.Format(SharedResources.FolderMustNotBeUnder, error, output));
+                Assert.False(FormDriver.Find<Button>(form, "buttonPlay").Enabled);
+
+                FormDriver.Type(form, "ErrorFolderText", folders.ErrorFolder);
+                Assert.False(FormDriver.Find<Label>(form, "ErrorFolderError").Visible);
+                Assert.True(FormDriver.Find<Button>(form, "buttonPlay").Enabled);
+            }
+            finally
+            {
+                FormDriver.Close(form);
+            }
+        }
+
+        [Fact]
+        public void ASdapArgumentRunsAtOnceOrOpensTheFoldersThatAreMissing()
+        {
+            ProcessModel model = TestFiles.Model(ProcessType.ExtractText);
+            model.Save();
+            BatchMainForm form = FormDriver.Open(model.Path);
+            try
+            {
+                Assert.Equal(SharedResources.ProcessRunning, form.labelFileWatcherStatus.Text);
+                TestFiles.Pdf(Path.Combine(model.SourceFolder, "dropped.pdf"), "Dropped while running");
+                Assert.True(TestFiles.WaitFor(() => File.Exists(Path.Combine(model.OutputFolder, "dropped.txt"))));
+            }
+            finally
+            {
+                FormDriver.Close(form);
+            }
+
+            Directory.Delete(model.ErrorFolder);
+            form = FormDriver.Open(model.Path);
+            try
+            {
+                Assert.NotEqual(SharedResources.ProcessRunning, form.labelFileWatcherStatus.Text);
+                Assert.Same(FormDriver.Find<TabPage>(form, "tabPageFolders"), FormDriver.Find<TabControl>(form, "tabControl1").SelectedTab);
+                string error = FormDriver.Find<GroupBox>(form, "ErrorFolder").Text;
+                AssertRefusal(form, "ErrorFolderError", string.Format(SharedResources.FolderMustExist, error, model.ErrorFolder));
+            }
+            finally
+            {
+                FormDriver.Close(form);
+            }
+        }
+    }
+}
