@@ -485,8 +485,8 @@ namespace BelsaTra.Program
             }
 
             // With a model loaded, a tab set of one page or none is replaced by Folders, Options
-            // and Status.
-            if (processModel != null && tabControl1.TabPages.Count <= 1)
+            // and Status; while the queue runs, the Status page that DoPlay left stays alone.
+            if (processModel != null && (tabControl1.TabPages.Count == 0 || tabControl1.TabPages.Count == 1 && (processQueue == null || !processQueue.Running)))
             {
                 tabControl1.SelectedIndex = -1;
                 tabControl1.TabPages.Clear();
