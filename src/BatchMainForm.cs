@@ -618,6 +618,8 @@ namespace BelsaTra.Program
                 LoadFolders(false);
 
                 foldersValidated = FoldersValidated();
+                // Redraws the tab headers, so the Folders tab turns red or back as this changes.
+                tabControl1.Invalidate();
 
                 // A running queue whose folders no longer validate is stopped but not closed, so
                 // Play can run it again.
