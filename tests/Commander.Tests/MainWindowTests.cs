@@ -1,5 +1,7 @@
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
+using BelsaTra.App;
 using BelsaTra.Program;
 using Xunit;
 
@@ -79,6 +81,36 @@ namespace Commander.Tests
             }
             finally
             {
+                FormDriver.Close(form);
+            }
+        }
+
+        [Fact]
+        public void PlayShowsTheStatusPageAloneWhileRunningAndPauseBringsTheOthersBack()
+        {
+            ProcessModel model = TestFiles.Model(ProcessType.ExtractText);
+            model.Save();
+            OptionsStorage.Current.WarnOutputFolder = false;
+            BatchMainForm form = FormDriver.Open(model.Path);
+            try
+            {
+                TabControl tabs = FormDriver.Find<TabControl>(form, "tabControl1");
+                TabPage status = FormDriver.Find<TabPage>(form, "tabPageStatus");
+                FormDriver.Find<Button>(form, "buttonPause").PerformClick();
+                TestFiles.Pump();
+                Assert.Equal(SharedResources.ProcessPaused, form.labelFileWatcherStatus.Text);
+                Assert.Equal(3, tabs.TabPages.Count);
+                Assert.Same(status, tabs.SelectedTab);
+
+                FormDriver.Find<ProcessModel>(form, "processModel").Modified = false;
+                FormDriver.Find<Button>(form, "buttonPlay").PerformClick();
+                TestFiles.Pump(2000);
+                Assert.Equal(SharedResources.ProcessRunning, form.labelFileWatcherStatus.Text);
+                Assert.Equal(new[] { status }, tabs.TabPages.Cast<TabPage>());
+            }
+            finally
+            {
+                OptionsStorage.Current.WarnOutputFolder = true;
                 FormDriver.Close(form);
             }
         }

@@ -60,9 +60,9 @@ namespace Commander.Tests
         }
 
         /// <summary>Pumps the message loop for a moment, so deferred handlers run.</summary>
-        public static void Pump()
+        public static void Pump(int milliseconds = 500)
         {
-            DateTime end = DateTime.Now.AddMilliseconds(500);
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
             WaitFor(() => DateTime.Now > end);
         }
 
