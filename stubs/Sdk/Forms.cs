@@ -82,12 +82,13 @@ namespace SolidFramework.Forms
         }
     }
 
-    public class SolidOpenFileDialog
+    /// <summary>A file dialog shown over its owner.</summary>
+    public class SolidFileDialog<T> where T : FileDialog, new()
     {
         private readonly IWin32Window owner;
-        private readonly OpenFileDialog dialog = new OpenFileDialog();
+        private readonly T dialog = new T();
 
-        public SolidOpenFileDialog(IWin32Window owner)
+        public SolidFileDialog(IWin32Window owner)
         {
             this.owner = owner;
         }
@@ -101,22 +102,17 @@ namespace SolidFramework.Forms
         }
     }
 
-    public class SolidSaveFileDialog
+    public class SolidOpenFileDialog : SolidFileDialog<OpenFileDialog>
     {
-        private readonly IWin32Window owner;
-        private readonly SaveFileDialog dialog = new SaveFileDialog();
-
-        public SolidSaveFileDialog(IWin32Window owner)
+        public SolidOpenFileDialog(IWin32Window owner) : base(owner)
         {
-            this.owner = owner;
         }
+    }
 
-        public string Filter { get { return dialog.Filter; } set { dialog.Filter = value; } }
-        public string FileName { get { return dialog.FileName; } set { dialog.FileName = value; } }
-
-        public DialogResult ShowDialog()
+    public class SolidSaveFileDialog : SolidFileDialog<SaveFileDialog>
+    {
+        public SolidSaveFileDialog(IWin32Window owner) : base(owner)
         {
-            return dialog.ShowDialog(owner);
         }
     }
 
