@@ -54,7 +54,7 @@ namespace BelsaTra.App
         public void SetupApplicationLanguage()
         {
             string code = OptionsStorage.Current.LanguageCode;
-            if (!string.IsNullOrEmpty(code) && code != "**")
+            if (!string.IsNullOrEmpty(code) && code != OptionsStorage.AutomaticLanguage)
             {
                 var culture = new CultureInfo(code);
                 Thread.CurrentThread.CurrentUICulture = culture;

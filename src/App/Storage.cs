@@ -100,9 +100,12 @@ namespace BelsaTra.App
     /// </summary>
     public class OptionsStorage : XmlStorage<OptionsStorage>
     {
+        /// <summary>The language code that leaves the system's language.</summary>
+        public const string AutomaticLanguage = "**";
+
         public OptionsStorage()
         {
-            LanguageCode = "**";
+            LanguageCode = AutomaticLanguage;
             OcrLanguageID = "au";
             WarnOutputFolder = true;
         }

@@ -36,8 +36,6 @@ namespace SolidFramework.Services
 
     internal static class Converter
     {
-        private static readonly string[] Levels = { null, "1A", "1B", "2A", "2B", "2U", "3A", "3B", "3U" };
-
         /// <summary>
         /// Converts the job's source into files in folder, listed in outputs; returns the PDF/A status
         /// (meaningful for the PDF/A kinds only).
@@ -47,8 +45,10 @@ namespace SolidFramework.Services
             using (PdfDocument doc = PdfDocument.Open(job.SourcePath))
             {
                 Func<string, string> output = ext => Path.Combine(folder, Path.ChangeExtension(Path.GetFileName(job.SourcePath), ext));
-                List<List<TextLine>> pages = Enumerable.Range(1, doc.NumberOfPages).Select(n => Lines(doc.GetPage(n))).ToList();
-                List<List<string>> texts = pages.Select(p => p.Select(l => l.Text).ToList()).ToList();
+                // The text is read only by the kinds that write it, not by validation or page copies.
+                Lazy<List<List<TextLine>>> pages = new Lazy<List<List<TextLine>>>(
+                    () => Enumerable.Range(1, doc.NumberOfPages).Select(n => Lines(doc.GetPage(n))).ToList());
+                Func<List<List<string>>> texts = () => pages.Value.Select(p => p.Select(l => l.Text).ToList()).ToList();
                 string path;
 
                 if (job is PdfToTextJobEnvelope)
@@ -56,7 +56,7 @@ namespace SolidFramework.Services
                     PdfToTextJobEnvelope t = (PdfToTextJobEnvelope)job;
                     string terminator = t.LineTerminator == LineTerminator.LF ? "\n" : "\r\n";
                     StringBuilder sb = new StringBuilder();
-                    foreach (string line in texts.SelectMany(p => p))
+                    foreach (string line in texts().SelectMany(p => p))
                         sb.Append(line).Append(terminator);
                     path = output(".txt");
                     File.WriteAllText(path, sb.ToString(), t.Encoding ?? new UTF8Encoding(false));
@@ -68,12 +68,12 @@ namespace SolidFramework.Services
                     if (w.OutputType == WordDocumentType.Word2003)
                     {
                         path = output(".rtf");
-                        OfficeWriter.WriteRtf(path, texts, w.ImageWatermarkPath);
+                        OfficeWriter.WriteRtf(path, texts(), w.ImageWatermarkPath);
                     }
                     else
                     {
                         path = output(".docx");
-                        OfficeWriter.WriteDocx(path, texts, w.ImageWatermarkPath);
+                        OfficeWriter.WriteDocx(path, texts(), w.ImageWatermarkPath);
                     }
                     outputs.Add(path);
                 }
@@ -81,20 +81,20 @@ namespace SolidFramework.Services
                 {
                     Page first = doc.GetPage(1);
                     path = output(".pptx");
-                    OfficeWriter.WritePptx(path, texts, first.Width, first.Height, ((PdfToPowerPointJobEnvelope)job).ImageWatermarkPath);
+                    OfficeWriter.WritePptx(path, texts(), first.Width, first.Height, ((PdfToPowerPointJobEnvelope)job).ImageWatermarkPath);
                     outputs.Add(path);
                 }
                 else if (job is PdfToExcelJobEnvelope)
                 {
                     PdfToExcelJobEnvelope x = (PdfToExcelJobEnvelope)job;
-                    List<List<object>> rows = pages.SelectMany(p => p).Select(l => l.Words.Select(word => Cell(word, x)).ToList()).ToList();
+                    List<List<object>> rows = pages.Value.SelectMany(p => p).Select(l => l.Words.Select(word => Cell(word, x)).ToList()).ToList();
                     path = output(".xlsx");
                     OfficeWriter.WriteXlsx(path, rows, x.ImageWatermarkPath);
                     outputs.Add(path);
                 }
                 else if (job is PdfToHtmlJobEnvelope)
                 {
-                    Html((PdfToHtmlJobEnvelope)job, folder, texts, outputs);
+                    Html((PdfToHtmlJobEnvelope)job, folder, texts(), outputs);
                 }
                 else if (job is ToSearchablePdfJobEnvelope)
                 {
@@ -221,13 +221,13 @@ namespace SolidFramework.Services
         /// </summary>
         private static PdfAStandard Standard(ValidationMode mode)
         {
-            switch (Levels[(int)mode])
+            switch (mode)
             {
-                case "1A": return PdfAStandard.A1A;
-                case "1B": return PdfAStandard.A1B;
-                case "2A": return PdfAStandard.A2A;
-                case "3A": return PdfAStandard.A3A;
-                case "3B": return PdfAStandard.A3B;
+                case ValidationMode.Compliance1A2005: return PdfAStandard.A1A;
+                case ValidationMode.Compliance1B2005: return PdfAStandard.A1B;
+                case ValidationMode.Compliance2A2011: return PdfAStandard.A2A;
+                case ValidationMode.Compliance3A2012: return PdfAStandard.A3A;
+                case ValidationMode.Compliance3B2012: return PdfAStandard.A3B;
                 default: return PdfAStandard.A2B;
             }
         }
@@ -236,7 +236,7 @@ namespace SolidFramework.Services
         /// Writes the pages as PDF/A: copied (copy true) or rebuilt from their text lines, each with
         /// the text watermark when there is one.
         /// </summary>
-        private static byte[] BuildPdfA(PdfDocument doc, List<List<TextLine>> pages, ValidationMode mode, TextWatermark mark, bool copy)
+        private static byte[] BuildPdfA(PdfDocument doc, Lazy<List<List<TextLine>>> pages, ValidationMode mode, TextWatermark mark, bool copy)
         {
             using (PdfDocumentBuilder builder = new PdfDocumentBuilder())
             {
@@ -253,7 +253,7 @@ namespace SolidFramework.Services
                     else
                     {
                         page = builder.AddPage(source.Width, source.Height);
-                        foreach (TextLine line in pages[n - 1])
+                        foreach (TextLine line in pages.Value[n - 1])
                             page.AddText(line.Text, line.Size > 0 ? line.Size : 12, new PdfPoint(line.X, line.Y), font);
                     }
                     if (mark != null && !string.IsNullOrEmpty(mark.Text))
@@ -293,7 +293,7 @@ namespace SolidFramework.Services
             return found;
         }
 
-        /// <summary>The PDF/A level ("2B") the document's XMP metadata declares, or null.</summary>
+        /// <summary>The PDF/A level ("PDF/A-2b") the document's XMP metadata declares, or null.</summary>
         internal static string DeclaredLevel(PdfDocument doc)
         {
             XmpMetadata xmp;
@@ -304,7 +304,7 @@ namespace SolidFramework.Services
             string part = XmpValue(xml, ns + "part");
             if (part == null)
                 return null;
-            return part + (XmpValue(xml, ns + "conformance") ?? "").ToUpperInvariant();
+            return "PDF/A-" + part + (XmpValue(xml, ns + "conformance") ?? "").ToLowerInvariant();
         }
 
         private static string XmpValue(XDocument xml, XName name)
@@ -322,13 +322,13 @@ namespace SolidFramework.Services
         /// </summary>
         private static PdfAConversionStatus Report(string path, JobEnvelope job, ValidationMode mode, string declared, bool? verifyOnly, List<string> outputs)
         {
-            string requested = Levels[(int)mode];
-            bool valid = declared != null && (requested == null || requested == declared);
+            string requested = Utilities.ValidationModeToString(mode);
+            bool valid = declared != null && (mode == ValidationMode.Full || requested == declared);
             PdfAConversionStatus status = valid ? PdfAConversionStatus.Valid : PdfAConversionStatus.Invalid;
             XElement report = new XElement("PdfAReport",
                 new XElement("Source", job.SourcePath),
-                new XElement("RequestedLevel", Utilities.ValidationModeToString(mode)),
-                new XElement("DeclaredLevel", declared == null ? "none" : "PDF/A-" + declared.ToLowerInvariant()),
+                new XElement("RequestedLevel", requested),
+                new XElement("DeclaredLevel", declared ?? "none"),
                 new XElement("PdfAStatus", status));
             if (verifyOnly != null)
                 report.Add(new XElement("VerifyOnly", verifyOnly.Value));

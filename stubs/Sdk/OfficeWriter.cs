@@ -107,6 +107,7 @@ namespace SolidFramework.Services
                 presentationRels.AddRange(new[] { "rIdSlide" + p, "slide", "slides/slide" + p + ".xml" });
                 slideIds.Append("<p:sldId id=\"" + (255 + p) + "\" r:id=\"rIdSlide" + p + "\"/>");
             }
+            string picture = imagePath == null ? "" : Picture("p", "rIdImage", ImageSize(imagePath, cx / 2));
             using (ZipArchive zip = new ZipArchive(File.Create(path), ZipArchiveMode.Create))
             {
                 Part(zip, "[Content_Types].xml", ContentTypes(types.ToArray()));
@@ -126,7 +127,6 @@ namespace SolidFramework.Services
                     StringBuilder text = new StringBuilder();
                     foreach (string line in pages[p - 1])
                         text.Append("<a:p><a:r><a:rPr lang=\"en-US\" sz=\"1200\"/><a:t>").Append(Escape(line)).Append("</a:t></a:r></a:p>");
-                    string picture = imagePath == null ? "" : Picture("p", "rIdImage", ImageSize(imagePath, cx / 2));
                     Part(zip, "ppt/slides/slide" + p + ".xml", "<p:sld " + ns + "><p:cSld><p:spTree>" + EmptyTree
                         + "<p:sp><p:nvSpPr><p:cNvPr id=\"2\" name=\"Text\"/><p:cNvSpPr txBox=\"1\"/><p:nvPr/></p:nvSpPr><p:spPr><a:xfrm><a:off x=\"457200\" y=\"457200\"/><a:ext cx=\""
                         + (cx - 914400) + "\" cy=\"" + (cy - 914400) + "\"/></a:xfrm><a:prstGeom prst=\"rect\"><a:avLst/></a:prstGeom></p:spPr><p:txBody><a:bodyPr wrap=\"square\"><a:normAutofit/></a:bodyPr><a:lstStyle/>"

@@ -14,8 +14,6 @@ namespace BelsaTra.App.Options
     /// </summary>
     public partial class OptionsForm : Form
     {
-        private const string AutomaticLanguage = "**";
-
         /// <summary>
         /// A language in the combo box: the code stored in the options and the text shown.
         /// </summary>
@@ -98,7 +96,7 @@ namespace BelsaTra.App.Options
         /// </summary>
         private void FillLanguages(string current)
         {
-            comboBoxLanguage.Items.Add(new LanguageItem(AutomaticLanguage, "Automatic (system language)"));
+            comboBoxLanguage.Items.Add(new LanguageItem(OptionsStorage.AutomaticLanguage, "Automatic (system language)"));
             comboBoxLanguage.Items.Add(new LanguageItem("en", "English"));
 
             string folder = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
