@@ -123,7 +123,7 @@ namespace Commander.Tests
             try
             {
                 string output = Path.Combine(model.OutputFolder, "report_1b.pdf");
-                Assert.True(TestFiles.WaitFor(() => File.Exists(output)));
+                Assert.True(TestFiles.WaitFor(() => File.Exists(output) && Directory.GetFiles(model.SourceFolder).Length == 0));
                 Assert.Contains("TRIAL", TestFiles.Text(output));
                 Assert.False(File.Exists(Path.Combine(model.OutputFolder, "report_1b.xml")));
             }
@@ -145,12 +145,12 @@ namespace Commander.Tests
             {
                 Assert.True(TestFiles.WaitFor(() => Directory.GetFiles(model.OutputFolder).Length > 0));
                 queue.Stop();
-                for (int i = 0; i < 12; i++)
-                    Assert.True(File.Exists(Path.Combine(model.SourceFolder, "f" + i + ".pdf")) ^ File.Exists(Path.Combine(model.OutputFolder, "f" + i + ".txt")));
+                // Running jobs finish after Stop: each file ends in one place only
+                Assert.True(TestFiles.WaitFor(() => Enumerable.Range(0, 12).All(i =>
+                    File.Exists(Path.Combine(model.SourceFolder, "f" + i + ".pdf")) ^ File.Exists(Path.Combine(model.OutputFolder, "f" + i + ".txt")))));
 
                 queue.Run();
-                Assert.True(TestFiles.WaitFor(() => Directory.GetFiles(model.OutputFolder).Length == 12));
-                Assert.Empty(Directory.GetFiles(model.SourceFolder));
+                Assert.True(TestFiles.WaitFor(() => Directory.GetFiles(model.OutputFolder).Length == 12 && Directory.GetFiles(model.SourceFolder).Length == 0));
             }
             finally
             {
