@@ -49,12 +49,12 @@ namespace BelsaTra.App
         }
 
         /// <summary>
-        /// Sets the UI culture from the options; "**" leaves the system's.
+        /// Sets the UI culture from the options; "au" or "**" leaves the system's.
         /// </summary>
         public void SetupApplicationLanguage()
         {
             string code = OptionsStorage.Current.LanguageCode;
-            if (!string.IsNullOrEmpty(code) && code != OptionsStorage.AutomaticLanguage)
+            if (!OptionsStorage.IsAutomaticLanguage(code))
             {
                 var culture = new CultureInfo(code);
                 Thread.CurrentThread.CurrentUICulture = culture;

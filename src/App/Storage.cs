@@ -100,8 +100,17 @@ namespace BelsaTra.App
     /// </summary>
     public class OptionsStorage : XmlStorage<OptionsStorage>
     {
-        /// <summary>The language code that leaves the system's language.</summary>
-        public const string AutomaticLanguage = "**";
+        /// <summary>
+        /// The language code that leaves the system's language: "au", the code BatchMainForm
+        /// compares with after OK.
+        /// </summary>
+        public const string AutomaticLanguage = "au";
+
+        /// <summary>True for "au" and for "**", which BatchMainForm reads as "au".</summary>
+        public static bool IsAutomaticLanguage(string code)
+        {
+            return string.IsNullOrEmpty(code) || code == AutomaticLanguage || code == "**";
+        }
 
         public OptionsStorage()
         {

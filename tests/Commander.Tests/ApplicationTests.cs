@@ -1,6 +1,10 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using BelsaTra.App;
 using BelsaTra.Program;
 using SolidFramework.Plumbing;
@@ -29,29 +33,40 @@ namespace Commander.Tests
         }
 
         [Fact]
-        public void SettingsWrittenNowAreReadAtTheNextStart()
+        public void OptionsOkSavesTheSettingsAndAsksForARestartOnlyWhenTheLanguageChanges()
         {
             OptionsStorage options = OptionsStorage.Current;
             Rectangle placement = AppDataStorage.Current.AppPlacement;
+            options.LanguageCode = "**";
+            BatchMainForm form = FormDriver.Open();
             try
             {
-                options.LanguageCode = "en";
-                options.WarnOutputFolder = false;
-                options.Save();
                 AppDataStorage.Current.AppPlacement = new Rectangle(10, 20, 640, 480);
-
+                Assert.Equal(0, FormDriver.Options(form, dialog => FormDriver.Find<CheckBox>(dialog, "checkBoxWarnOutputFolder").Checked = false));
+                Assert.True(form.Visible);
                 OptionsStorage next = OptionsStorage.Load();
-                Assert.Equal("en", next.LanguageCode);
+                Assert.Equal(OptionsStorage.AutomaticLanguage, next.LanguageCode);
                 Assert.False(next.WarnOutputFolder);
                 Assert.Equal("au", next.OcrLanguageID);
                 Assert.Equal(new Rectangle(10, 20, 640, 480), AppDataStorage.Load().AppPlacement);
+
+                CultureInfo culture = Thread.CurrentThread.CurrentUICulture;
+                Application.Instance.SetupApplicationLanguage();
+                Assert.Equal(culture, Thread.CurrentThread.CurrentUICulture);
+
+                Assert.Equal(1, FormDriver.Options(form, dialog => FormDriver.Find<ComboBox>(dialog, "comboBoxLanguage").SelectedIndex = 1));
+                Assert.Equal("en", OptionsStorage.Load().LanguageCode);
+                Assert.False(form.Visible);
             }
             finally
             {
-                options.LanguageCode = "**";
+                // The window closed for the language change; later windows must not restart.
+                typeof(BatchMainForm).GetField("bNeedRestart", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+                options.LanguageCode = OptionsStorage.AutomaticLanguage;
                 options.WarnOutputFolder = true;
                 options.Save();
                 AppDataStorage.Current.AppPlacement = placement;
+                FormDriver.Close(form);
             }
         }
 

@@ -1,7 +1,9 @@
+using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using BelsaTra.App;
+using BelsaTra.App.Options;
 using BelsaTra.Program;
 
 namespace Commander.Tests
@@ -34,6 +36,37 @@ namespace Commander.Tests
             Find<TextBox>(form, box).Text = text;
             form.ValidateChildren();
             TestFiles.Pump();
+        }
+
+        /// <summary>
+        /// Opens Tools > Options, lets change set the dialog and presses OK; returns how many
+        /// message boxes came up then, each closed.
+        /// </summary>
+        public static int Options(BatchMainForm form, Action<OptionsForm> change)
+        {
+            int messages = 0;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form open in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (open is OptionsForm options && options.DialogResult == DialogResult.None)
+                    {
+                        change(options);
+                        Find<Button>(options, "buttonOK").PerformClick();
+                    }
+                    else if (open.GetType().Name.Contains("MessageBox"))
+                    {
+                        messages++;
+                        open.Close();
+                    }
+                }
+            };
+            timer.Start();
+            Find<ToolStripMenuItem>(form, "optionsToolStripMenuItem").PerformClick();
+            TestFiles.Pump(3000);
+            timer.Dispose();
+            return messages;
         }
 
         /// <summary>Stops a running process and closes the window without the save prompt.</summary>

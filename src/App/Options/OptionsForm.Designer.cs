@@ -29,7 +29,6 @@ namespace BelsaTra.App.Options
         private void InitializeComponent()
         {
             this.pictureBoxImage = new System.Windows.Forms.PictureBox();
-            this.labelFeatures = new System.Windows.Forms.Label();
             this.tabControlPanels = new System.Windows.Forms.TabControl();
             this.tabPageGeneral = new System.Windows.Forms.TabPage();
             this.labelLanguage = new System.Windows.Forms.Label();
@@ -52,12 +51,6 @@ namespace BelsaTra.App.Options
             this.pictureBoxImage.Size = new System.Drawing.Size(120, 240);
             this.pictureBoxImage.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.pictureBoxImage.TabStop = false;
-            //
-            // labelFeatures
-            //
-            this.labelFeatures.Location = new System.Drawing.Point(12, 258);
-            this.labelFeatures.Size = new System.Drawing.Size(120, 0);
-            this.labelFeatures.Name = "labelFeatures";
             //
             // tabControlPanels
             //
@@ -120,7 +113,6 @@ namespace BelsaTra.App.Options
             this.buttonReset.Size = new System.Drawing.Size(80, 26);
             this.buttonReset.TabIndex = 3;
             this.buttonReset.Text = "Reset";
-            this.buttonReset.Click += new System.EventHandler(this.buttonReset_Click);
             //
             // buttonOK
             //
@@ -150,7 +142,6 @@ namespace BelsaTra.App.Options
             this.CancelButton = this.buttonCancel;
             this.ClientSize = new System.Drawing.Size(540, 302);
             this.Controls.Add(this.pictureBoxImage);
-            this.Controls.Add(this.labelFeatures);
             this.Controls.Add(this.tabControlPanels);
             this.Controls.Add(this.buttonReset);
             this.Controls.Add(this.buttonOK);
@@ -175,7 +166,6 @@ namespace BelsaTra.App.Options
         #endregion
 
         private System.Windows.Forms.PictureBox pictureBoxImage;
-        private System.Windows.Forms.Label labelFeatures;
         private System.Windows.Forms.TabControl tabControlPanels;
         private System.Windows.Forms.TabPage tabPageGeneral;
         private System.Windows.Forms.Label labelLanguage;

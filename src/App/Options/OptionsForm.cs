@@ -42,23 +42,12 @@ namespace BelsaTra.App.Options
 
         /// <summary>
         /// Shows the panels in defaultPanel | visiblePanels with defaultPanel selected, and the
-        /// image with the features (if any) listed under it.
+        /// image. The only caller passes no features, so none are listed.
         /// </summary>
         public static OptionsForm Create(Capabilities capabilities, OptionPanels defaultPanel, OptionPanels visiblePanels, Image image, StringsArray features)
         {
             var form = new OptionsForm();
             form.pictureBoxImage.Image = image;
-            if (features != null && features.Count > 0)
-            {
-                Label label = form.labelFeatures;
-                label.Text = string.Join(Environment.NewLine, features);
-                label.Height = TextRenderer.MeasureText(label.Text, label.Font, new Size(label.Width, 0), TextFormatFlags.WordBreak).Height;
-                int bottom = label.Bottom + 50;
-                if (bottom > form.ClientSize.Height)
-                {
-                    form.ClientSize = new Size(form.ClientSize.Width, bottom);
-                }
-            }
 
             OptionPanels shown = defaultPanel | visiblePanels;
             if ((shown & OptionPanels.General) == 0)
@@ -92,15 +81,20 @@ namespace BelsaTra.App.Options
 
         /// <summary>
         /// Automatic, English (the neutral resources), then each culture with a satellite
-        /// resource assembly next to the program; the current code is selected.
+        /// resource assembly next to the program; the current code is selected, "**" as Automatic.
         /// </summary>
         private void FillLanguages(string current)
         {
+            if (OptionsStorage.IsAutomaticLanguage(current))
+            {
+                current = OptionsStorage.AutomaticLanguage;
+            }
             comboBoxLanguage.Items.Add(new LanguageItem(OptionsStorage.AutomaticLanguage, "Automatic (system language)"));
             comboBoxLanguage.Items.Add(new LanguageItem("en", "English"));
 
-            string folder = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
-            string resources = typeof(OptionsForm).Assembly.GetName().Name + ".resources.dll";
+            Assembly program = typeof(OptionsForm).Assembly;
+            string folder = Path.GetDirectoryName(program.Location);
+            string resources = program.GetName().Name + ".resources.dll";
             string[] cultures = Directory.GetDirectories(folder);
             Array.Sort(cultures, StringComparer.OrdinalIgnoreCase);
             foreach (string directory in cultures)
@@ -146,12 +140,6 @@ namespace BelsaTra.App.Options
             string text = culture.NativeName == culture.EnglishName ? culture.NativeName : culture.NativeName + " (" + culture.EnglishName + ")";
             comboBoxLanguage.Items.Add(new LanguageItem(code, text));
             return true;
-        }
-
-        private void buttonReset_Click(object sender, EventArgs e)
-        {
-            comboBoxLanguage.SelectedIndex = 0;
-            checkBoxWarnOutputFolder.Checked = true;
         }
 
         private void buttonOK_Click(object sender, EventArgs e)
