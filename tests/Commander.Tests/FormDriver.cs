@@ -48,25 +48,28 @@ namespace Commander.Tests
             var timer = new Timer { Interval = 200 };
             timer.Tick += (sender, e) =>
             {
-                foreach (Form open in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList())
+                OptionsForm options = System.Windows.Forms.Application.OpenForms.OfType<OptionsForm>().FirstOrDefault();
+                if (options != null && options.DialogResult == DialogResult.None)
                 {
-                    if (open is OptionsForm options && options.DialogResult == DialogResult.None)
-                    {
-                        change(options);
-                        Find<Button>(options, "buttonOK").PerformClick();
-                    }
-                    else if (open.GetType().Name.Contains("MessageBox"))
-                    {
-                        messages++;
-                        open.Close();
-                    }
+                    change(options);
+                    Find<Button>(options, "buttonOK").PerformClick();
                 }
+                messages += CloseMessageBoxes();
             };
             timer.Start();
             Find<ToolStripMenuItem>(form, "optionsToolStripMenuItem").PerformClick();
             TestFiles.Pump(3000);
             timer.Dispose();
             return messages;
+        }
+
+        /// <summary>Closes every open message box; returns how many there were.</summary>
+        public static int CloseMessageBoxes()
+        {
+            var boxes = System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList();
+            foreach (Form box in boxes)
+                box.Close();
+            return boxes.Count;
         }
 
         /// <summary>Stops a running process and closes the window without the save prompt.</summary>

@@ -1,5 +1,4 @@
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using BelsaTra.App;
 using BelsaTra.Program;
@@ -60,14 +59,7 @@ namespace Commander.Tests
             ProcessModel folders = TestFiles.Model(ProcessType.ExtractText);
             int messages = 0;
             var closer = new Timer { Interval = 200 };
-            closer.Tick += (sender, e) =>
-            {
-                foreach (Form box in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
-                {
-                    messages++;
-                    box.Close();
-                }
-            };
+            closer.Tick += (sender, e) => messages += FormDriver.CloseMessageBoxes();
             closer.Start();
             BatchMainForm form = Replay(
                 "Click buttonExtractText",
