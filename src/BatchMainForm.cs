@@ -253,14 +253,18 @@ namespace BelsaTra.Program
             this.labelGray.Text = this.labelGray.Text.Replace(Environment.NewLine, string.Empty);
             this.labelGray1.Text = this.labelGray1.Text.Replace(Environment.NewLine, string.Empty);
 
-            // This default lies within the designer range of 1 to 120. A loaded model overrides it
-            // in UpdateUI.
-            numericUpDownTimeout.Value = 30;
+            // These defaults are set only when no model is loaded, since their change handlers
+            // would write them into it; UpdateUI shows a loaded model's own values.
+            if (processModel == null)
+            {
+                // This default lies within the designer range of 1 to 120.
+                numericUpDownTimeout.Value = 30;
 
-            // The change handlers read index 0 as ThousandsSeparator.None and index 1 as
-            // DecimalSeparator.Period.
-            comboBoxExcelThousands.SelectedIndex = 0;
-            comboBoxExcelDecimal.SelectedIndex = 1;
+                // The change handlers read index 0 as ThousandsSeparator.None and index 1 as
+                // DecimalSeparator.Period.
+                comboBoxExcelThousands.SelectedIndex = 0;
+                comboBoxExcelDecimal.SelectedIndex = 1;
+            }
 
             // A null start still ends on the Process tab, because UpdateUI forces that tab when no
             // model is loaded.
@@ -346,6 +350,11 @@ namespace BelsaTra.Program
             }
 
             graphics.DrawString(text, font, textBrush, (float)num, (float)num2);
+            font.Dispose();
+            if (textBrush != SystemBrushes.ControlText)
+            {
+                textBrush.Dispose();
+            }
         }
 
         private void BatchMainForm_ResizeEnd(object sender, EventArgs e)
@@ -633,6 +642,9 @@ namespace BelsaTra.Program
                 checkBoxSearchableText.Checked = processModel.PDFASearchable;
                 this.checkBoxWordEnableOCR.Checked = processModel.PDFASearchable;
                 this.checkBoxTextEnableOCR.Checked = processModel.PDFASearchable;
+                this.checkBoxExcelEnableOCR.Checked = processModel.PDFASearchable;
+                this.checkBoxPowerPointOCR.Checked = processModel.PDFASearchable;
+                this.checkBoxHtmlEnableOCR.Checked = processModel.PDFASearchable;
                 comboBoxOCRLanguage.Visible = processModel.PDFASearchable;
                 groupBox1.Visible = processModel.PDFASearchable;
 
@@ -710,10 +722,12 @@ namespace BelsaTra.Program
                         this.comboBoxExcelThousands.SelectedIndex = 2;
                         break;
                 }
+                checkBoxConvertContextExcel.Checked = processModel.KeepNonTableContent;
                 checkBoxCombineTablesExcel.Checked = processModel.CombineTables;
                 checkBoxDetectDelimitersExcel.Checked = processModel.AutoDetectDelimeters;
                 checkBoxSearchTag.Checked = processModel.SearchableTagged;
                 checkBoxPDFATagged.Checked = processModel.PDFATagged;
+                checkBoxPowerPointEmbedFonts.Checked = processModel.PowerPointEmbedFonts;
                 checkBoxHtmlRemoveImages.Checked = !processModel.HtmlIncludeImages;
                 comboBoxHtmlImageFormat.Enabled = processModel.HtmlIncludeImages;
                 // HtmlImageFormat is stored as this box's index. It must be between 0 and 3, the
@@ -1379,7 +1393,12 @@ namespace BelsaTra.Program
 
         private void BatchMainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            OfferSave(true);                    // May clear Untitled from process, so do this first
+            // May clear Untitled from process, so do this first; Cancel keeps the window open.
+            if (OfferSave(true) == DialogResult.Cancel)
+            {
+                e.Cancel = true;
+                return;
+            }
             WaitForStop(true);
             if (MacroEngine.IsActive)
             {
@@ -1389,8 +1408,9 @@ namespace BelsaTra.Program
             // Restarts after a language change; the new instance gets "/r".
             if (bNeedRestart)
             {
-                string me = Process.GetCurrentProcess().MainModule.FileName;
-                me = Path.GetFileName(me);
+                // The program's full path: the current directory need not be its folder, and
+                // under Mono the process's main module is the runtime.
+                string me = System.Windows.Forms.Application.ExecutablePath;
                 var restartProcess = new Process { StartInfo = { FileName = me, Arguments = "/r" } };
                 restartProcess.Start();
             }
@@ -2354,6 +2374,7 @@ namespace BelsaTra.Program
             {
                 processModel.JobTimeout = (int)numericUpDownTimeout.Value;
                 processModel.Modified = true;
+                UpdateUI();
             }
         }
 

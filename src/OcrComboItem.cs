@@ -66,6 +66,7 @@ namespace BelsaTra.Program
 					WidthFromLargestItem = width;
 				}
 			}
+			objGraphics.Dispose();
 			comboBox.DropDownWidth = WidthFromLargestItem;
 		}
 

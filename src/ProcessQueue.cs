@@ -660,7 +660,7 @@ namespace BelsaTra.Program
                             ToPdfAJobEnvelope jea = (ToPdfAJobEnvelope)je;
                             jea.ValidationMode = processModel.PDFACompliance;
                             jea.TextWatermark = GetTrialTextWatermark();
-                            jea.CreateTagged = processModel.SearchableTagged;
+                            jea.CreateTagged = processModel.PDFATagged;
                         }
                     }
                     break;
@@ -860,42 +860,52 @@ namespace BelsaTra.Program
         private void queueTimer_Elapsed(object sender, ElapsedEventArgs e)
         {
             // The timer is turned off during the scan and submission so that a slow pass cannot
-            // overlap the next tick. It is turned back on at the end, which makes the gap between
-            // scans searchTimeout after the previous pass finishes.
+            // overlap the next tick. It is turned back on at the end, even after a failed pass,
+            // unless Stop has run meanwhile; so the gap between scans is searchTimeout after the
+            // previous pass finishes.
             queueTimer.Enabled = false;
 
-            // Find unprocessed files
-            List<string> candidates = new List<string>();
-
-            lock (thisLock)
+            try
             {
-                // Every file under the source tree is a candidate, whatever its extension. Files
-                // still being written are not excluded here.
-                foreach (string file in Directory.GetFiles(processModel.SourceFolder, "*.*", SearchOption.AllDirectories))
+                // Find unprocessed files
+                List<string> candidates = new List<string>();
+
+                lock (thisLock)
                 {
-                    if (processingList.IndexOf(file) < 0)
+                    // Every file under the source tree is a candidate, whatever its extension.
+                    // Files still being written are left for a later scan.
+                    foreach (string file in Directory.GetFiles(processModel.SourceFolder, "*.*", SearchOption.AllDirectories))
                     {
-                        candidates.Add(file);
+                        if (processingList.IndexOf(file) < 0 && IsFileReady(file))
+                        {
+                            candidates.Add(file);
+                        }
                     }
                 }
-            }
 
-            // Jobs are submitted outside the lock because SubmitJob takes the same lock itself to
-            // record each path.
-            foreach (string file in candidates)
+                // Jobs are submitted outside the lock because SubmitJob takes the same lock itself
+                // to record each path.
+                foreach (string file in candidates)
+                {
+                    SubmitJob(file);
+                }
+            }
+            finally
             {
-                SubmitJob(file);
+                lock (thisLock)
+                    queueTimer.Enabled = Running;
             }
-
-            queueTimer.Enabled = true;
         }
 
         public void Stop()
         {
             Logging.Instance.WriteLine(SharedResources.StoppingProcess + "\t" + processModel.Path.ToString());
 
-            Running = false;
-            queueTimer.Enabled = false;
+            lock (thisLock)
+            {
+                Running = false;
+                queueTimer.Enabled = false;
+            }
 
             // The queue is cleared first so that only jobs already running are waited for.
             jobProcessor.ClearRemainingQueue(false);

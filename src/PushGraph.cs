@@ -172,6 +172,7 @@ namespace BelsaTra.Program
             {
                 e.Graphics.DrawPath(this.datapen, path);
             }
+            path.Dispose();
         }     
 
         internal void Push(double jobsPerMinute)

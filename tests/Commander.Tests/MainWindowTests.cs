@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using BelsaTra.App;
 using BelsaTra.Program;
+using SolidFramework.Converters.Plumbing;
 using Xunit;
 
 namespace Commander.Tests
@@ -46,6 +47,17 @@ namespace Commander.Tests
                 FormDriver.Type(form, "ErrorFolderText", folders.ErrorFolder);
                 Assert.False(FormDriver.Find<Label>(form, "ErrorFolderError").Visible);
                 Assert.True(FormDriver.Find<Button>(form, "buttonPlay").Enabled);
+
+                // Closing with unsaved changes asks first; Cancel keeps the window
+                int prompts = 0;
+                using (var timer = new Timer { Interval = 200 })
+                {
+                    timer.Tick += (sender, e) => prompts += FormDriver.CloseMessageBoxes();
+                    timer.Start();
+                    form.Close();
+                }
+                Assert.Equal(1, prompts);
+                Assert.False(form.IsDisposed);
             }
             finally
             {
@@ -57,11 +69,22 @@ namespace Commander.Tests
         public void ASdapArgumentRunsAtOnceOrOpensTheFoldersThatAreMissing()
         {
             ProcessModel model = TestFiles.Model(ProcessType.ExtractText);
+            model.JobTimeout = 5;
+            model.WordDocType = WordDocumentType.Word2007;
+            model.ExcelThousandsSeperator = ThousandsSeparator.Comma;
+            model.ExcelDecimalSeperator = DecimalSeparator.Comma;
+            model.KeepNonTableContent = model.PowerPointEmbedFonts = true;
+            model.PDFASearchable = false;
             model.Save();
             BatchMainForm form = FormDriver.Open(model.Path);
             try
             {
                 Assert.Equal(SharedResources.ProcessRunning, form.labelFileWatcherStatus.Text);
+                // The window shows the saved options and leaves them as they were
+                ProcessModel loaded = FormDriver.Find<ProcessModel>(form, "processModel");
+                Assert.False(loaded.Modified);
+                Assert.Equal(new object[] { 5, ThousandsSeparator.Comma, DecimalSeparator.Comma }, new object[] { loaded.JobTimeout, loaded.ExcelThousandsSeperator, loaded.ExcelDecimalSeperator });
+                Assert.Equal(new[] { true, true, false, false, false }, new[] { "checkBoxConvertContextExcel", "checkBoxPowerPointEmbedFonts", "checkBoxExcelEnableOCR", "checkBoxPowerPointOCR", "checkBoxHtmlEnableOCR" }.Select(name => FormDriver.Find<CheckBox>(form, name).Checked));
                 TestFiles.Pdf(Path.Combine(model.SourceFolder, "dropped.pdf"), "Dropped while running");
                 Assert.True(TestFiles.WaitFor(() => File.Exists(Path.Combine(model.OutputFolder, "dropped.txt"))));
             }

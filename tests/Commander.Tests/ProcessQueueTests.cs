@@ -134,6 +134,31 @@ namespace Commander.Tests
         }
 
         [Fact]
+        public void ScanningGoesOnAfterAFailedPassAndLeavesAFileThatIsStillWritten()
+        {
+            ProcessModel model = TestFiles.Model(ProcessType.ExtractText);
+            Directory.Delete(model.SourceFolder);
+
+            ProcessQueue queue = Start(model);
+            try
+            {
+                TestFiles.Pump(3000);
+                string source = TestFiles.Pdf(Path.Combine(model.SourceFolder, "late.pdf"), "Late");
+                using (File.Open(source, FileMode.Open, FileAccess.ReadWrite, FileShare.Read))
+                {
+                    TestFiles.Pump(5000);
+                    Assert.Empty(Directory.GetFiles(model.OutputFolder));
+                    Assert.Empty(Directory.GetFiles(model.ErrorFolder));
+                }
+                Assert.True(TestFiles.WaitFor(() => File.Exists(Path.Combine(model.OutputFolder, "late.txt")) && !File.Exists(source)));
+            }
+            finally
+            {
+                queue.Close();
+            }
+        }
+
+        [Fact]
         public void PauseLeavesCancelledFilesInPlaceAndPlayConvertsThem()
         {
             ProcessModel model = TestFiles.Model(ProcessType.ExtractText);
